@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Globalization;
 
 namespace DPM5_DataExport
 {
@@ -92,8 +93,10 @@ namespace DPM5_DataExport
         };
 
         /// <summary>
-        /// The unit label is looked up from the Units code by MeasurementConverter.
+        /// The unit label is looked up from the Units code by MeasurementConverter. A numeric
+        /// reading is shown with one decimal; other text is shown as the file wrote it.
         /// </summary>
-        public string FormattedReading => $"{Reading:F1} {Converters.MeasurementConverter.GetUnitName(Units)}";
+        public string FormattedReading =>
+            $"{(double.TryParse(Reading, NumberStyles.Float, CultureInfo.InvariantCulture, out var value) ? value.ToString("F1", CultureInfo.InvariantCulture) : Reading)} {Converters.MeasurementConverter.GetUnitName(Units)}";
     }
 }
